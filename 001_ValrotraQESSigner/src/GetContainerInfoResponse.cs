@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace Valrotra.QESSigner
+{
+    [DataContractAttribute(Namespace = "http://www.valrotra.sk/QESSigner/DataContract/2020/04/14")]
+    public class GetContainerInfoResponse
+    {
+        [DataMemberAttribute()]
+        public string Nonce { get; set; }
+
+        [DataMemberAttribute()]
+        public string SessionId { get; set; }
+
+        [DataMemberAttribute()]
+        public ProvingData[] ProvingData { get; set; }
+
+        [DataMemberAttribute()]
+        public ContainerInfo ContainerInfo { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+
+namespace Valrotra.QESSigner
+{
+    [DataContractAttribute(Namespace = "http://www.valrotra.sk/QESSigner/DataContract/2020/04/14")]
+    public class GetDefaultSigningProfileResponse
+    {
+        [DataMemberAttribute()]
+        public string Nonce { get; set; }
+
+        [DataMemberAttribute()]
+        public string SessionId { get; set; }
+
+        [DataMemberAttribute()]
+        public ProvingData[] ProvingData { get; set; }
+
+        [DataMemberAttribute()]
+        public SigningProfile SigningProfile { get; set; }
+
+        [DataMemberAttribute()]
+        public EidasSigningProfile EidasSigningProfile { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Runtime.Serialization;
+
+namespace Valrotra.QESSigner
+{
+    [DataContractAttribute(Namespace = "http://www.valrotra.sk/QESSigner/DataContract/2020/04/14")]
+    public class GetResponseSigningCertificateResponse
+    {
+        [DataMemberAttribute()]
+        public string Nonce { get; set; }
+
+        [DataMemberAttribute()]
+        public string SessionId { get; set; }
+
+        [DataMemberAttribute()]
+        public ProvingData[] ProvingData { get; set; }
+
+        [DataMemberAttribute()]
+        public byte[] Certificate { get; set; }
+
+        [DataMemberAttribute()]
+        public byte[] Crl { get; set; }
+
+        [DataMemberAttribute()]
+        public byte[] OcspResponse { get; set; }
+    }
+}
