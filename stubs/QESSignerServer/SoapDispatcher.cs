@@ -38,7 +38,7 @@ namespace QESSignerServer
                     MethodInfo method = typeof(TContract).GetMethod(call.Name.LocalName);
                     ParameterInfo[] parameters = method.GetParameters();
                     object[] args = parameters.Select(p => Read(call.Element(ns + p.Name), p.ParameterType)).ToArray();
-                    object sessionId = args.Where((a, i) => parameters[i].Name.EndsWith("essionId")).FirstOrDefault();
+                    object sessionId = args.Where((a, i) => parameters[i].Name.EndsWith("SessionId", StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                     object result;
                     lock (gate)
                     {

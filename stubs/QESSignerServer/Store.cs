@@ -77,7 +77,7 @@ namespace QESSignerServer
         public Upload Last(string kind, string name = null)
         {
             Upload upload = Uploads.GetValueOrDefault(kind)?.LastOrDefault(u => name == null || u.Name == name);
-            return upload ?? throw new KeyNotFoundException($"No {kind} {name} was uploaded");
+            return upload ?? throw new KeyNotFoundException($"No {kind} {name}".TrimEnd() + " was uploaded");
         }
     }
 
