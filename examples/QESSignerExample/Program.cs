@@ -23,10 +23,11 @@ namespace QESSignerExample
             }
 
             string url = args[0].TrimEnd('/');
+            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
             WcfConfiguration configuration = new WcfConfiguration();
-            configuration.SetEndpoint<IQESSigner>(new BasicHttpBinding(), new EndpointAddress(url + "/QESSigner.svc"));
-            configuration.SetEndpoint<IDocumentManager>(new BasicHttpBinding(), new EndpointAddress(url + "/DocumentManager.svc"));
-            configuration.SetEndpoint<IRestContentService>(new BasicHttpBinding(), new EndpointAddress(url + "/REST"));
+            configuration.SetEndpoint<IQESSigner>(binding, new EndpointAddress(url + "/QESSigner.svc"));
+            configuration.SetEndpoint<IDocumentManager>(binding, new EndpointAddress(url + "/DocumentManager.svc"));
+            configuration.SetEndpoint<IRestContentService>(binding, new EndpointAddress(url + "/REST"));
 
             ResponseParams responseParams = new ResponseParams { DocumentOutputFormat = DocumentOutputFormat.DocIdAndData };
             using (QESSignerClient signer = new QESSignerClient(configuration))
