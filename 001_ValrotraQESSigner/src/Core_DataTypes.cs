@@ -183,6 +183,16 @@ namespace Valrotra.QESSigner
 
             return false;
         }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as ProvingData);
+        }
+
+        public override int GetHashCode()
+        {
+            return HashCode.Combine(this.DocId, this.HashOid, this.HashValue);
+        }
     }
 
     //*********************************************************************************************************

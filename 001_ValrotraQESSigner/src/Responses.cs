@@ -1114,6 +1114,7 @@ namespace Valrotra.QESSigner {
         /// <summary>
         /// Gets or sets the value of the DataObjectIdentifier
         /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public string DataObjectIdentifier {
             get;
             set;
@@ -1218,6 +1219,7 @@ namespace Valrotra.QESSigner {
         /// <summary>
         /// Gets or sets the value of the DataObjectIdentifier
         /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public string DataObjectIdentifier {
             get;
             set;

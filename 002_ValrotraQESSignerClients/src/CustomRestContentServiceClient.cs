@@ -101,7 +101,7 @@ namespace Valrotra.QESSigner.Clients
 
             string uploadDocumentUrl = $"{_baseUrl}/SetDocumentContent?docId={WebUtility.UrlEncode(docId)}";
             using (StreamContent streamContent = new StreamContent(content))
-            using (HttpResponseMessage response = await _httpClient.PostAsync(uploadDocumentUrl, streamContent))
+            using (HttpResponseMessage response = await _httpClient.PostAsync(uploadDocumentUrl, streamContent).ConfigureAwait(false))
             {
                 if (response.StatusCode != HttpStatusCode.OK && response.StatusCode != HttpStatusCode.Accepted)
                 {
@@ -125,7 +125,7 @@ namespace Valrotra.QESSigner.Clients
             }
 
             string downloadDocumentUrl = $"{_baseUrl}/GetDocumentContent?docId={WebUtility.UrlEncode(docId)}";
-            return await _httpClient.GetStreamAsync(downloadDocumentUrl);
+            return await _httpClient.GetStreamAsync(downloadDocumentUrl).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace Valrotra.QESSigner.Clients
 
             string uploadDocumentUrl = $"{_baseUrl}/SetSessionDocumentContent?sessionId={WebUtility.UrlEncode(sessionId)}&docId={WebUtility.UrlEncode(docId)}";
             using (StreamContent streamContent = new StreamContent(content))
-            using (HttpResponseMessage response = await _httpClient.PostAsync(uploadDocumentUrl, streamContent))
+            using (HttpResponseMessage response = await _httpClient.PostAsync(uploadDocumentUrl, streamContent).ConfigureAwait(false))
             {
                 if (response.StatusCode != HttpStatusCode.OK && response.StatusCode != HttpStatusCode.Accepted)
                 {
@@ -247,7 +247,7 @@ namespace Valrotra.QESSigner.Clients
             }
 
             string downloadDocumentUrl = $"{_baseUrl}/GetSessionDocumentContent?sessionId={WebUtility.UrlEncode(sessionId)}&docId={WebUtility.UrlEncode(docId)}";
-            return await _httpClient.GetStreamAsync(downloadDocumentUrl);
+            return await _httpClient.GetStreamAsync(downloadDocumentUrl).ConfigureAwait(false);
         }
 
         /// <summary>

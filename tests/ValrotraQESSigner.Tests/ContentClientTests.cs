@@ -3,6 +3,7 @@ using System.IO;
 using System.Net.Http;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Valrotra.QESSigner.Clients;
 using Xunit;
@@ -58,11 +59,30 @@ namespace Valrotra.QESSigner.Tests
 
             rest.SetSessionDocumentContent(_sessionId, _docId, new MemoryStream(first));
             Assert.Equal(first, StandInFixture.ReadAll(rest.GetSessionDocumentContent(_sessionId, _docId)));
+            // From a UI thread, whose context runs nothing while the thread waits, the sync calls still return.
+            byte[] fromUiThread = null;
+            Thread uiThread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WaitingUiThreadContext());
+                rest.SetSessionDocumentContent(_sessionId, _docId, new MemoryStream(second));
+                fromUiThread = StandInFixture.ReadAll(rest.GetSessionDocumentContent(_sessionId, _docId));
+            }) { IsBackground = true };
+            uiThread.Start();
+            Assert.True(uiThread.Join(TimeSpan.FromSeconds(30)));
+            Assert.Equal(second, fromUiThread);
             await rest.SetSessionDocumentContentAsync(_sessionId, _docId, new MemoryStream(second));
             Assert.Equal(second, StandInFixture.ReadAll(await rest.GetSessionDocumentContentAsync(_sessionId, _docId)));
 
             ((IDisposable)rest).Dispose();
             Assert.Throws<NullReferenceException>(() => rest.GetSessionDocumentContent(_sessionId, _docId));
+        }
+
+        private class WaitingUiThreadContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                // The UI thread is waiting on the call, so what is posted to it never runs before the call returns.
+            }
         }
 
         [Fact]

@@ -258,10 +258,12 @@ namespace Valrotra.QESSigner.Tests
         [Fact]
         public void XadesZepSigningOfXmlAndPdf()
         {
-            _signer.SetXadesZepXmlOptions(_sessionId, new XadesZepXmlOptions { ValidationSchemaName = "order-xsd" }, _params);
-            Assert.Equal("order-xsd", _signer.GetXadesZepXmlOptions(_sessionId, _params).Data.XadesZepXmlOptions.ValidationSchemaName);
-            _signer.SetXadesZepPdfOptions(_sessionId, new XadesZepPdfOptions { DataObjectFormatDescription = "contract" }, _params);
-            Assert.Equal("contract", _signer.GetXadesZepPdfOptions(_sessionId, _params).Data.XadesZepPdfOptions.DataObjectFormatDescription);
+            _signer.SetXadesZepXmlOptions(_sessionId, new XadesZepXmlOptions { ValidationSchemaName = "order-xsd", DataObjectIdentifier = "order-1" }, _params);
+            XadesZepXmlOptions xmlOptions = _signer.GetXadesZepXmlOptions(_sessionId, _params).Data.XadesZepXmlOptions;
+            Assert.Equal(("order-xsd", "order-1"), (xmlOptions.ValidationSchemaName, xmlOptions.DataObjectIdentifier));
+            _signer.SetXadesZepPdfOptions(_sessionId, new XadesZepPdfOptions { DataObjectFormatDescription = "contract", DataObjectIdentifier = "contract-1" }, _params);
+            XadesZepPdfOptions pdfOptions = _signer.GetXadesZepPdfOptions(_sessionId, _params).Data.XadesZepPdfOptions;
+            Assert.Equal(("contract", "contract-1"), (pdfOptions.DataObjectFormatDescription, pdfOptions.DataObjectIdentifier));
 
             AssertInfoAndPage(d => _signer.GetXadesZepXmlDocumentInfo(_sessionId, d, _params), (d, p) => _signer.GetXadesZepXmlDocumentPage(_sessionId, d, p, _params));
             AssertInfoAndPage(d => _signer.GetXadesZepPdfDocumentInfo(_sessionId, d, _params), (d, p) => _signer.GetXadesZepPdfDocumentPage(_sessionId, d, p, _params));
