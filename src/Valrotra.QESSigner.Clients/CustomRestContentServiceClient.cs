@@ -49,8 +49,7 @@ namespace Valrotra.QESSigner.Clients
 
             try
             {
-                var awaiter = SetDocumentContentAsync(docId, content).GetAwaiter();
-                awaiter.GetResult();
+                SetDocumentContentAsync(docId, content).GetAwaiter().GetResult();
             }
             catch (AggregateException x) when (x.InnerException != null)
             {
@@ -72,8 +71,7 @@ namespace Valrotra.QESSigner.Clients
 
             try
             {
-                var awaiter = GetDocumentContentAsync(docId).GetAwaiter();
-                return awaiter.GetResult();
+                return GetDocumentContentAsync(docId).GetAwaiter().GetResult();
             }
             catch (AggregateException x) when (x.InnerException != null)
             {
@@ -107,8 +105,6 @@ namespace Valrotra.QESSigner.Clients
                 {
                     throw new HttpRequestException($"Invalid status code {response.StatusCode}.");
                 }
-
-                return;
             }
         }
 
@@ -153,8 +149,7 @@ namespace Valrotra.QESSigner.Clients
 
             try
             {
-                var awaiter = SetSessionDocumentContentAsync(sessionId, docId, content).GetAwaiter();
-                awaiter.GetResult();
+                SetSessionDocumentContentAsync(sessionId, docId, content).GetAwaiter().GetResult();
             }
             catch (AggregateException x) when (x.InnerException != null)
             {
@@ -182,8 +177,7 @@ namespace Valrotra.QESSigner.Clients
 
             try
             {
-                var awaiter = GetSessionDocumentContentAsync(sessionId, docId).GetAwaiter();
-                return awaiter.GetResult();
+                return GetSessionDocumentContentAsync(sessionId, docId).GetAwaiter().GetResult();
             }
             catch (AggregateException x) when (x.InnerException != null)
             {
@@ -223,8 +217,6 @@ namespace Valrotra.QESSigner.Clients
                 {
                     throw new HttpRequestException($"Invalid status code {response.StatusCode}.");
                 }
-
-                return;
             }
         }
 
